@@ -78,44 +78,32 @@ namespace AS4.Implementation
 
         public AS4ServiceStatus GetAdaptiveSleepStatus(ref bool bEnable)
         {
-            AS4ServiceStatus status = Check();
-            if (status == AS4ServiceStatus.STATUS_OK) bEnable = AS4Enabled_;
-            return status;
+            return Copy(ref bEnable, AS4Enabled_);
         }
 
         public AS4ServiceStatus SetAdaptiveSleepStatus(bool bEnable)
         {
-            AS4ServiceStatus status = Check();
-            if (status == AS4ServiceStatus.STATUS_OK) AS4Enabled_ = bEnable;
-            return status;
+            return Copy(ref AS4Enabled_, bEnable);
         }
 
         public AS4ServiceStatus GetDynamicHAStatus(ref bool bEnable)
         {
-            AS4ServiceStatus status = Check();
-            if (status == AS4ServiceStatus.STATUS_OK) bEnable = DynamicHAEnabled_;
-            return status;
+            return Copy(ref bEnable, DynamicHAEnabled_);
         }
 
         public AS4ServiceStatus SetDynamicHAStatus(bool bEnable)
         {
-            AS4ServiceStatus status = Check();
-            if (status == AS4ServiceStatus.STATUS_OK) DynamicHAEnabled_ = bEnable;
-            return status;
+            return Copy(ref DynamicHAEnabled_, bEnable);
         }
 
         public AS4ServiceStatus GetUserHeuristicsLockStatus(ref bool bLock)
         {
-            AS4ServiceStatus status = Check();
-            if (status == AS4ServiceStatus.STATUS_OK) bLock = UserHeuristicsLock_;
-            return status;
+            return Copy(ref bLock, UserHeuristicsLock_);
         }
 
         public AS4ServiceStatus SetUserHeuristicsLockStatus(bool bLock)
         {
-            AS4ServiceStatus status = Check();
-            if (status == AS4ServiceStatus.STATUS_OK) UserHeuristicsLock_ = bLock;
-            return status;
+            return Copy(ref UserHeuristicsLock_, bLock);
         }
 
         /// <summary>
@@ -128,30 +116,22 @@ namespace AS4.Implementation
 
         public AS4ServiceStatus GetAbsoluteTimer(SleepType st, ref AbsoluteTime at)
         {
-            AS4ServiceStatus status = Check();
-            if (status == AS4ServiceStatus.STATUS_OK) at = AbsoluteTimers_[(int)st];
-            return status;
+            return Copy(ref at, AbsoluteTimers_[(int)st]);
         }
 
         public AS4ServiceStatus SetAbsoluteTimer(SleepType st, AbsoluteTime at)
         {
-            AS4ServiceStatus status = Check();
-            if (status == AS4ServiceStatus.STATUS_OK) AbsoluteTimers_[(int)st] = at;
-            return status;
+            return Copy(ref AbsoluteTimers_[(int)st], at);
         }
 
         public AS4ServiceStatus GetRelativeTimer(SleepType st, ref uint uDuration)
         {
-            AS4ServiceStatus status = Check();
-            if (status == AS4ServiceStatus.STATUS_OK) uDuration = RelativeTimers_[(int)st];
-            return status;
+            return Copy(ref uDuration, RelativeTimers_[(int)st]);
         }
 
         public AS4ServiceStatus SetRelativeTimer(SleepType st, uint uDuration)
         {
-            AS4ServiceStatus status = Check();
-            if (status == AS4ServiceStatus.STATUS_OK) RelativeTimers_[(int)st] = uDuration;
-            return status;
+            return Copy(ref RelativeTimers_[(int)st], uDuration);
         }
 
         public AS4ServiceStatus RestoreFactoryDefault()
@@ -171,6 +151,16 @@ namespace AS4.Implementation
         private AS4ServiceStatus Check()
         {
             return Report(Running_ ? AS4ServiceStatus.STATUS_OK : AS4ServiceStatus.STATUS_SERVICE_NOT_RUNNING);
+        }
+
+        /// <summary>
+        /// Copies value into target while the service runs; the Get and Set calls all go through it.
+        /// </summary>
+        private AS4ServiceStatus Copy<T>(ref T target, T value)
+        {
+            AS4ServiceStatus status = Check();
+            if (status == AS4ServiceStatus.STATUS_OK) target = value;
+            return status;
         }
 
         private AS4ServiceStatus Report(AS4ServiceStatus status)
