@@ -49,13 +49,13 @@ namespace PRIRETIA.ACE.CLI.Foundation.A4.Tests
         {
             String folder = Directory.CreateTempSubdirectory().FullName;
             String library = typeof(A4Engine).Assembly.Location;
-            File.Copy(library, Path.Combine(folder, Path.GetFileName(library)));
+            String copy = Path.Combine(folder, Path.GetFileName(library));
+            File.Copy(library, copy);
             File.Copy(Path.Combine(Path.GetDirectoryName(library), "Settings.xml"), Path.Combine(folder, "Settings.xml"));
             AssemblyLoadContext context = new AssemblyLoadContext("NoImplementation", true);
             try
             {
-                Type engine = context.LoadFromAssemblyPath(Path.Combine(folder, Path.GetFileName(library)))
-                    .GetType(typeof(A4Engine).FullName);
+                Type engine = context.LoadFromAssemblyPath(copy).GetType(typeof(A4Engine).FullName);
                 foreach (MethodInfo method in new[] { engine.GetMethod("Initialize"), engine.GetMethod("Destroy"),
                     engine.GetMethod("GetA4Interface").MakeGenericMethod(typeof(Object)) })
                 {
