@@ -25,16 +25,15 @@ namespace PRIRETIA.ACE.CLI.Foundation.A4
     }
 
     /// <summary>
-    /// The members have no access modifier and are therefore private, so code outside the struct
-    /// cannot read or set them.
+    /// The time that an absolute timer is set to, or read back as.
     /// </summary>
     public struct AbsoluteTime
     {
-        uint Minute { get; set; }
-        uint Hour { get; set; }
-        uint Day { get; set; }
-        uint Month { get; set; }
-        uint Year { get; set; }
+        public uint Minute { get; set; }
+        public uint Hour { get; set; }
+        public uint Day { get; set; }
+        public uint Month { get; set; }
+        public uint Year { get; set; }
     }
 
     public interface IAS4Helper

@@ -24,6 +24,12 @@ namespace PRIRETIA.ACE.CLI.Foundation.A4.Tests
             uint duration = 0;
             Assert.Equal(AS4ServiceStatus.STATUS_OK, helper.GetRelativeTimer(SleepType.S3, ref duration));
             Assert.Equal(30u, duration);
+
+            Assert.Equal(AS4ServiceStatus.STATUS_OK, helper.SetAbsoluteTimer(SleepType.S4, new AbsoluteTime { Hour = 22, Minute = 30 }));
+            AbsoluteTime time = new AbsoluteTime();
+            Assert.Equal(AS4ServiceStatus.STATUS_OK, helper.GetAbsoluteTimer(SleepType.S4, ref time));
+            Assert.Equal(22u, time.Hour);
+            Assert.Equal(30u, time.Minute);
         }
 
         [Fact]
